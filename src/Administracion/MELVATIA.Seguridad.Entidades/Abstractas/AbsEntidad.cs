@@ -1,0 +1,10 @@
+namespace MELVATIA.Seguridad.Entidades.Abstractas
+{
+    public class AbsEntidad
+    {
+        public AbsEntidad()
+        {
+        }
+
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace MELVATIA.Seguridad.Entidades.Interfaces
+{
+    public interface IAdjunto
+    {
+        int Codigo_Adjunto
+        {
+            get;
+            set;
+        }
+
+        Nullable<int> Codigo_Alerta
+        {
+            get;
+            set;
+        }
+
+        string NombreAdjunto
+        {
+            get;
+            set;
+        }
+
+        byte[] ImagenAdjunto
+        {
+            get;
+            set;
+        }
+    }
+}

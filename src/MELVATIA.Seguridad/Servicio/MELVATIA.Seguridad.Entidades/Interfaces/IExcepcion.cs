@@ -1,0 +1,7 @@
+namespace MELVATIA.Seguridad.Entidades.Interfaces
+{
+    public interface IExcepcion
+    {
+        IMensaje Mensaje { get; set; }
+    }
+}
