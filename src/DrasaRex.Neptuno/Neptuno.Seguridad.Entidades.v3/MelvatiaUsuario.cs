@@ -278,7 +278,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// <summary>
         /// Obtiene y establece el objeto que contiene los parámetros de autenticación.
         /// </summary>
-        [DataMember]
+        [DataMember, XmlIgnore]
         public IParametrosAutenticacion ParametrosSeguridad { get; set; }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// <summary>
         /// Obtiene y establece la lógica para la autenticación del usuario.
         /// </summary>
-        [DataMember, Required(ErrorMessage = "El campo Grupo Autorización es requerido")]
+        [DataMember, XmlIgnore, Required(ErrorMessage = "El campo Grupo Autorización es requerido")]
         public IGrupoAutenticacion GrupoAutenticacion { get; set; }
         /// <summary>
         /// Obtiene y establece la foto del usuario

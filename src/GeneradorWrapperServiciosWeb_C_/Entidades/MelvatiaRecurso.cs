@@ -6,10 +6,11 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
-using ManejadorDependencias = MELVATIA.Seguridad.ManejadorDependencias.ContenedorTipos;
 
 namespace MELVATIA.Seguridad.Entidades
 {
+    using ManejadorDependencias = MELVATIA.Seguridad.ManejadorDependencias.ContenedorTipos;
+
     /// <summary>
     /// Clase que representa el concepto de entidad de negocio para la entidad de recurso.
     /// </summary>
