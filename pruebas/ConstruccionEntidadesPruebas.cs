@@ -1,4 +1,3 @@
-using MELVATIA.Seguridad.Entidades.Interfaces;
 using Xunit;
 
 namespace MELVATIA.Seguridad.Entidades.Pruebas

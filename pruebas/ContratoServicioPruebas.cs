@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
-using MELVATIA.Seguridad.Entidades.Interfaces;
 using Xunit;
 
 namespace MELVATIA.Seguridad.Entidades.Pruebas
