@@ -138,6 +138,14 @@ namespace MELVATIA.Seguridad.Entidades.Pruebas
         }
 
         [Fact]
+        public void ObjetoQueNoSePuedeEscribirNoDaTextoVacio()
+        {
+            var recursos = new List<IRecurso> { new MelvatiaRecurso { CodigoRecurso = 4 } };
+
+            Assert.ThrowsAny<System.Exception>(() => MelvatiaAsistenteSerializacion<IList<IRecurso>>.XmlSerialize(recursos));
+        }
+
+        [Fact]
         public void DeserealizarYObtenerXmlUsanLaClaseDada()
         {
             var rol = new MelvatiaRol { NombreRol = "Auditor" };

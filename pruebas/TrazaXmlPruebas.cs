@@ -74,11 +74,23 @@ namespace MELVATIA.Seguridad.Entidades.Pruebas
         }
 
         [Fact]
+        public void TrazaEscapaLosCaracteresDeMarcado()
+        {
+            var sistema = new MelvatiaSistema { NombreSistema = "Planillas & <Web>" };
+
+            System.Xml.Linq.XDocument.Parse(sistema.Serializar());
+            Assert.Contains("<NombreSistema>Planillas &amp; &lt;Web&gt;</NombreSistema>", sistema.Serializar());
+            Assert.Contains("<NombreSistema>Planillas &amp; &lt;Web&gt;</NombreSistema>", sistema.ToString());
+            Assert.Equal("<MelvatiaSistema><NombreSistema>Planillas &amp; &lt;Web&gt;</NombreSistema></MelvatiaSistema>", sistema.SerializarEntidad("NombreSistema"));
+        }
+
+        [Fact]
         public void ImagenSeSerializaYSeEscribeComoTexto()
         {
-            var imagen = new MelvatiaImagen { Codigo_Imagen = 9, Imagen_Usuario = true };
+            var imagen = new MelvatiaImagen { Codigo_Imagen = 9, Imagen_Usuario = true, Imagen = new byte[] { 1, 2, 3 } };
 
             Assert.Contains("<Codigo_Imagen>9</Codigo_Imagen>", imagen.Serializar());
+            Assert.Contains("<Imagen>AQID</Imagen>", imagen.Serializar());
             Assert.Contains("<Imagen_Usuario>True</Imagen_Usuario>", imagen.ToString());
         }
     }

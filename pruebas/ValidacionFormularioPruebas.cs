@@ -71,5 +71,37 @@ namespace MELVATIA.Seguridad.Entidades.Pruebas
             Assert.DoesNotContain("El formato de cédula no es válido.", mensajes);
             Assert.Contains("El formato del campo fecha de nacimiento no es correcto (dd/MM/yyyy).", mensajes);
         }
+
+        [Fact]
+        public void FechasConHoraCumplenElFormatoDeFecha()
+        {
+            var fecha = new System.DateTime(2026, 12, 31, 15, 30, 0);
+            var entidades = new object[]
+            {
+                new MelvatiaValorCatalogo { FechaValidezInicial = fecha, FechaValidezFinal = fecha },
+                new MelvatiaTransaccion { FechaInicio = fecha, FechaFinal = fecha },
+                new MelvatiaNotificacion { FechaEnvio = fecha, FechaFinalEnvio = fecha },
+                new MelvatiaBitacoraError { FechaInicio = fecha, FechaFinal = fecha }
+            };
+
+            foreach (var entidad in entidades)
+            {
+                Assert.DoesNotContain(Validar(entidad), m => m.Contains("formato correcto"));
+            }
+        }
+
+        [Fact]
+        public void CorreoConDominioDeCuatroOMasLetrasEsValido()
+        {
+            var entidad = new MelvatiaEntidades { CorreoEncargado = "contacto@melvatia.info" };
+            var sistema = SistemaValido();
+            sistema.Correo_Encargado = "ana.perez@melvatia.online";
+
+            Assert.DoesNotContain("El formato del campo Correo es incorrecto.", Validar(entidad));
+            Assert.Empty(Validar(sistema));
+
+            entidad.CorreoEncargado = "contacto@melvatia";
+            Assert.Contains("El formato del campo Correo es incorrecto.", Validar(entidad));
+        }
     }
 }

@@ -1,4 +1,5 @@
 using MELVATIA.Seguridad.Entidades.Interfaces;
+using MELVATIA.Seguridad.Entidades.Utilitarios;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
@@ -83,14 +84,14 @@ namespace MELVATIA.Seguridad.Entidades
         /// <para>Descripción: Indica el inicio del campo Fecha Inicial</para>
         /// </summary>
         [DataMember]
-        [RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Inicio no tiene el formato correcto.")]
+        [ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Inicio no tiene el formato correcto.")]
         public DateTime? FechaInicio { get; set; }
 
         /// <summary>
         /// <para>Descripción: Indica el inicio del campo Fecha Final</para>
         /// </summary>
         [DataMember]
-        [RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha Final no tiene el formato correcto.")]
+        [ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha Final no tiene el formato correcto.")]
         public DateTime? FechaFinal { get; set; }
 
         /// <summary>

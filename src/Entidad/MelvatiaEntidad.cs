@@ -5,6 +5,7 @@ using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Security;
 using System.Text;
 using System.Xml.Serialization;
 
@@ -58,7 +59,8 @@ namespace MELVATIA.Seguridad.Entidades
                     }
 
                     xml.Append("<" + propiedad.Name + ">");
-                    xml.Append(propiedad.GetValue(this, null));
+                    var valor = propiedad.GetValue(this, null);
+                    xml.Append(valor is string texto ? SecurityElement.Escape(texto) : valor);
                     xml.Append("</" + propiedad.Name + ">");
                 }
                 catch
@@ -119,7 +121,7 @@ namespace MELVATIA.Seguridad.Entidades
                     else
                     {
                         xml.Append(">");
-                        xml.Append(dValor);
+                        xml.Append(SecurityElement.Escape(dValor.ToString()));
                         agregarCierre = true;
                     }
                 }
@@ -207,7 +209,8 @@ namespace MELVATIA.Seguridad.Entidades
                     if (ValidarPropiedad(arrayPropiedades, propiedad.Name))
                     {
                         xml.Append("<" + propiedad.Name + ">");
-                        xml.Append(propiedad.GetValue(this, null));
+                        var valor = propiedad.GetValue(this, null);
+                        xml.Append(valor is string texto ? SecurityElement.Escape(texto) : valor);
                         xml.Append("</" + propiedad.Name + ">");
                     }
                 }

@@ -160,7 +160,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// </summary>
         [DataMember]
         [Required(ErrorMessage = "El campo Correo Encargado es requerido.")]
-        [RegularExpression(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$", ErrorMessage = "El formato del campo Correo es incorrecto.")]
+        [RegularExpression(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$", ErrorMessage = "El formato del campo Correo es incorrecto.")]
         public string CorreoEncargado { get; set; }
 
         /// <summary>

@@ -124,7 +124,11 @@ namespace MELVATIA.Seguridad.Entidades
 
                     var valorPropiedad = propiedad.GetValue(objeto, null);
 
-                    if (valorPropiedad != null)
+                    if (valorPropiedad is byte[] bytes)
+                    {
+                        xml.Append(Convert.ToBase64String(bytes));
+                    }
+                    else if (valorPropiedad != null)
                     {
                         var propiedadLista = valorPropiedad as IEnumerable;
                         if (propiedadLista != null)

@@ -68,7 +68,7 @@ namespace MELVATIA.Seguridad.Entidades
 	    /// <summary>
 		/// Obtiene y establece el correo del sistema
 		/// </summary>
-		[DataMember, Required(ErrorMessage = "El campo Correo del Sistema es requerido."), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del Correo Sistema no es válido.")]
+		[DataMember, Required(ErrorMessage = "El campo Correo del Sistema es requerido."), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del Correo Sistema no es válido.")]
         public String Correo_Sistema { get; set; }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// <summary>
         /// Obtiene y establece el correo del encargado
         /// </summary>
-        [DataMember, Required(ErrorMessage = "El campo Correo del Encargado es requerido."), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del Correo Encargado no es válido.")]
+        [DataMember, Required(ErrorMessage = "El campo Correo del Encargado es requerido."), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del Correo Encargado no es válido.")]
         public String Correo_Encargado { get; set; }
 
         /// <summary>

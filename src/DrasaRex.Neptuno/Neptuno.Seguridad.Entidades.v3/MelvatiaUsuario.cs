@@ -119,7 +119,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// Obtiene y establece el correo externo del usuario
         /// </summary>
         /// <value>CorreoExternoUsuario</value>
-        [DataMember, Required(ErrorMessage = "El campo Correo es requerido"), DisplayName("Correo Externo:"), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del correo no es válido.")]
+        [DataMember, Required(ErrorMessage = "El campo Correo es requerido"), DisplayName("Correo Externo:"), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del correo no es válido.")]
         public String CorreoExternoUsuario { get; set; }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// Obtiene y establece el correo del usuario
         /// </summary>
         /// <value>Correo</value>
-        [DataMember, DisplayName("Correo:"), Required(ErrorMessage = "El campo Correo es requerido"), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,4}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del Correo no es válido.")]
+        [DataMember, DisplayName("Correo:"), Required(ErrorMessage = "El campo Correo es requerido"), RegularExpression(@"^([a-zA-Z0-9_\-\.]+)@((\[[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.)|(([a-zA-Z0-9\-]+\.)+))([a-zA-Z]{2,}|[0-9]{1,3})(\]?)$", ErrorMessage = "El formato del Correo no es válido.")]
         public String CorreoUsuario { get; set; }
 
         /// <summary>

@@ -131,13 +131,13 @@ namespace MELVATIA.Seguridad.Entidades
         /// <summary>
         /// Obtiene o establece la fecha validez inicial del valor de catalogo a partir de la que es válido o vigente.        
         /// </summary>
-        [DataMember, RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Vigencia no tiene el formato correcto.")]
+        [DataMember, ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Vigencia no tiene el formato correcto.")]
         public virtual DateTime? FechaValidezInicial { get; set; }
 
         /// <summary>
         /// Obtiene o establece la fecha de validez final del valor de catálogo, a partir de la que el parametro ya no es valido o vigente.
         /// </summary>
-        [DataMember, RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Vigencia Final no tiene el formato correcto.")]
+        [DataMember, ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Vigencia Final no tiene el formato correcto.")]
         public virtual DateTime? FechaValidezFinal { get; set; }
 
         /// <summary>

@@ -3,6 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using MELVATIA.Seguridad.Entidades.Interfaces;
+using MELVATIA.Seguridad.Entidades.Utilitarios;
 
 namespace MELVATIA.Seguridad.Entidades
 {
@@ -212,14 +213,14 @@ namespace MELVATIA.Seguridad.Entidades
         /// Obtiene o establece la propiedad "FechaInicio".
         /// </summary>
         [DataMember]
-        [RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Inicio no tiene el formato correcto.")]
+        [ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha de Inicio no tiene el formato correcto.")]
         public DateTime? FechaInicio { get; set; }
 
         /// <summary>
         /// Obtiene o establece la propiedad "FechaFinal".
         /// </summary>
         [DataMember]
-        [RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha Final no tiene el formato correcto.")]
+        [ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$", ErrorMessage = "El campo Fecha Final no tiene el formato correcto.")]
         public DateTime? FechaFinal { get; set; }
         #endregion
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 using MELVATIA.Seguridad.Entidades.Interfaces;
+using MELVATIA.Seguridad.Entidades.Utilitarios;
 using MELVATIA.Seguridad.ManejadorDependencias;
 
 namespace MELVATIA.Seguridad.Entidades
@@ -25,7 +26,7 @@ namespace MELVATIA.Seguridad.Entidades
         public string Formato { get; set; }
 
         [DataMember]
-        [RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$",
+        [ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$",
             ErrorMessage = "El campo Fecha Final Envio no tiene el formato correcto.")]
         public DateTime? FechaFinalEnvio { get; set; }
 
@@ -122,7 +123,7 @@ namespace MELVATIA.Seguridad.Entidades
         public bool? IndicadorEnvio { get; set; }
 
         [DataMember]
-        [RegularExpression(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$",
+        [ExpresionRegularFecha(@"^(([0-2]\d|[3][0-1])\/([0]\d|[1][0-2])\/\d{4})$",
             ErrorMessage = "El campo Fecha Envio no tiene el formato correcto.")]
         public DateTime? FechaEnvio { get; set; }
 

@@ -39,6 +39,7 @@ namespace MELVATIA.Seguridad.Entidades.Utilitarios
             }
             catch (Exception)
             {
+                throw;
             }
 
             convertido = sb.ToString();
