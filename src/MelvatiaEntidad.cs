@@ -84,11 +84,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// <returns>XML</returns>
         public string Serializar()
         {
-            var xml = new StringBuilder(128);
-            
-            xml.Append(this.Serializar(this));
-            
-            return xml.ToString();
+            return Serializar(this);
         }
 
         /// <summary>

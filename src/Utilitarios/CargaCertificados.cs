@@ -11,24 +11,18 @@ namespace MELVATIA.Seguridad.Entidades.Utilitarios
 
         public static string CertCaSinpePersonaFisica()
         {
-            string NameFile = "";
             DirectoryInfo dir = new DirectoryInfo(PATH);
-            NameFile = dir.GetFiles().Where(f => f.Name.Contains("CA SINPE - PERSONA FISICA") && f.Name.Contains(".cer")).OrderByDescending(f => f.LastWriteTime).First().Name;
-            return NameFile;
+            return dir.GetFiles().Where(f => f.Name.Contains("CA SINPE - PERSONA FISICA") && f.Name.Contains(".cer")).OrderByDescending(f => f.LastWriteTime).First().Name;
         }
         public static string CertCaPoliticaPersonaFisicaCostaRica()
         {
-            string NameFile = "";
             DirectoryInfo dir = new DirectoryInfo(PATH);
-            NameFile = dir.GetFiles().Where(f => f.Name.Contains("CA POLITICA PERSONA FISICA - COSTA RICA") && f.Name.Contains(".cer")).OrderByDescending(f => f.LastWriteTime).First().Name;
-            return NameFile;
+            return dir.GetFiles().Where(f => f.Name.Contains("CA POLITICA PERSONA FISICA - COSTA RICA") && f.Name.Contains(".cer")).OrderByDescending(f => f.LastWriteTime).First().Name;
         }
         public static string CertCaRaizNacionalCostaRica()
         {
-            string NameFile = "";
             DirectoryInfo dir = new DirectoryInfo(PATH);
-            NameFile = dir.GetFiles().Where(f => f.Name.Contains("CA RAIZ NACIONAL COSTA RICA") && f.Name.Contains(".cer")).OrderByDescending(f => f.LastWriteTime).First().Name;
-            return NameFile;
+            return dir.GetFiles().Where(f => f.Name.Contains("CA RAIZ NACIONAL COSTA RICA") && f.Name.Contains(".cer")).OrderByDescending(f => f.LastWriteTime).First().Name;
 
         }
     }

@@ -28,23 +28,12 @@ namespace MELVATIA.Seguridad.Entidades.Utilitarios
             var ns = new XmlSerializerNamespaces();
             ns.Add("type", tipo.FullName);
 
-            string convertido;
+            var serializer = new XmlSerializer(tipo);
 
-            try
-            {
-                var serializer = new XmlSerializer(tipo);
+            using (var writer = XmlWriter.Create(sb, settings))
+                serializer.Serialize(writer, objeto, ns);
 
-                using (var writer = XmlWriter.Create(sb, settings))
-                    serializer.Serialize(writer, objeto, ns);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
-
-            convertido = sb.ToString();
-
-            return convertido;
+            return sb.ToString();
         }
 
         public static T Deserealizar(Type tipo, XElement elemento)
@@ -104,10 +93,10 @@ namespace MELVATIA.Seguridad.Entidades.Utilitarios
         public static string ObtenerXmlConSerializadorXml(T obj)
         {
             StringBuilder sb = new StringBuilder();
-            XmlSerializer xsSubmit = new XmlSerializer(obj.GetType());
+            XmlSerializer serializer = new XmlSerializer(obj.GetType());
             XmlWriterSettings settings = new XmlWriterSettings { Encoding = Encoding.UTF8, OmitXmlDeclaration = true };
             using (var writer = XmlWriter.Create(sb, settings))
-                xsSubmit.Serialize(writer, obj);
+                serializer.Serialize(writer, obj);
 
             return sb.ToString();
 
