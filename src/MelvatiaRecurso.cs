@@ -116,7 +116,7 @@ namespace MELVATIA.Seguridad.Entidades
         {
             get
             {
-                return RecursoPadre == null ? (int?)null : RecursoPadre.CodigoRecurso;
+                return RecursoPadre == null ? null : RecursoPadre.CodigoRecurso;
             }
         }
 
@@ -187,7 +187,7 @@ namespace MELVATIA.Seguridad.Entidades
         {
             get
             {
-                return Sistema != null ? Sistema.CodigoSistema : new int?();
+                return Sistema != null ? Sistema.CodigoSistema : null;
             }
 
             set

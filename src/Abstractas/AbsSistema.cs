@@ -94,18 +94,18 @@ namespace MELVATIA.Seguridad.Entidades.Abstractas
 
 
         [XmlIgnore]
-        public System.Collections.Generic.List<MelvatiaServicioMensajeria> ServiciosMensajeria { get; set; }
+        public List<MelvatiaServicioMensajeria> ServiciosMensajeria { get; set; }
 
         [DataMember]
-        public System.Boolean IndicadorSSL { get; set; } = false;
+        public bool IndicadorSSL { get; set; }
 
         [DataMember]
-        public Nullable<System.Int32> PuertoSmtp { get; set; }
+        public int? PuertoSmtp { get; set; }
 
-        public Byte TipoImagen { get; set; }
+        public byte TipoImagen { get; set; }
 
         [DataMember]
-        public System.String ImagenBase64 { get; set; }
+        public string ImagenBase64 { get; set; }
 
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace MELVATIA.Seguridad.Entidades.Interfaces
 {
     public interface IAdjunto
@@ -10,7 +8,7 @@ namespace MELVATIA.Seguridad.Entidades.Interfaces
             set;
         }
 
-        Nullable<int> Codigo_Alerta
+        int? Codigo_Alerta
         {
             get;
             set;

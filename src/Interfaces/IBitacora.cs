@@ -1,5 +1,3 @@
-using System;
-
 namespace MELVATIA.Seguridad.Entidades.Interfaces
 {
     public interface IBitacora
@@ -16,7 +14,7 @@ namespace MELVATIA.Seguridad.Entidades.Interfaces
             set;
         }
 
-        Nullable<int> Usuario
+        int? Usuario
         {
             get;
             set;

@@ -47,7 +47,7 @@ namespace MELVATIA.Seguridad.Entidades.Interfaces
             set;
         }
 
-        Nullable<DateTime> FechaRegistro
+        DateTime? FechaRegistro
         {
             get;
             set;
@@ -71,13 +71,13 @@ namespace MELVATIA.Seguridad.Entidades.Interfaces
             set;
         }
 
-        Nullable<DateTime> FechaInicio
+        DateTime? FechaInicio
         {
             get;
             set;
         }
 
-        Nullable<DateTime> FechaFinal
+        DateTime? FechaFinal
         {
             get;
             set;
