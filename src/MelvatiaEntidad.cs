@@ -108,16 +108,16 @@ namespace MELVATIA.Seguridad.Entidades
 
                 if (propiedad.PropertyType.IsValueType || propiedad.GetValue(objeto, null) is string)
                 {
-                    var dValor = propiedad.GetValue(objeto, null);
+                    var valor = propiedad.GetValue(objeto, null);
 
-                    if (dValor == null)
+                    if (valor == null)
                     {
                         xml.Append(" xmlns:p3=\"http://www.w3.org/2001/XMLSchema-instance\" p3:nil=\"true\"/>");
                     }
                     else
                     {
                         xml.Append(">");
-                        xml.Append(SecurityElement.Escape(dValor.ToString()));
+                        xml.Append(SecurityElement.Escape(valor.ToString()));
                         agregarCierre = true;
                     }
                 }
@@ -167,13 +167,13 @@ namespace MELVATIA.Seguridad.Entidades
         /// <returns>XML</returns>
         public string SerializarEntidad(string propiedades)
         {
-            var hijos = GetType().GetProperties();
+            var propiedadesEntidad = GetType().GetProperties();
             var xml =new StringBuilder(128);
             var arrayPropiedades = propiedades.Split(';');
 
             xml.Append("<" + GetType().Name + ">");
 
-            foreach (PropertyInfo propiedad in hijos)
+            foreach (PropertyInfo propiedad in propiedadesEntidad)
             {
                 try
                 {

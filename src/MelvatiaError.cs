@@ -171,13 +171,13 @@ namespace MELVATIA.Seguridad.Entidades
             // se hace uso del metodo de segmentacion para separar información del error capturado
             if (codigoPorDefecto == TiposMensaje.ERROR_GENERICO_SQL)
             {
-                var mensaje = ex.Message.Split(':');
-                if (mensaje.Length > 1)
+                var partesMensaje = ex.Message.Split(':');
+                if (partesMensaje.Length > 1)
                 {
                     if (Enum.IsDefined(typeof(TiposMensaje), codigoPorDefecto))
                     {
                         int valor;
-                        if (int.TryParse(mensaje[1], out valor))
+                        if (int.TryParse(partesMensaje[1], out valor))
                         {
                             codigoPorDefecto = (TiposMensaje)valor;
                         }

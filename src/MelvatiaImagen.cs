@@ -100,16 +100,16 @@ namespace MELVATIA.Seguridad.Entidades
 
                 if (propiedad.PropertyType.IsValueType || propiedad.GetValue(objeto, null) is string)
                 {
-                    var dValor = propiedad.GetValue(objeto, null);
+                    var valor = propiedad.GetValue(objeto, null);
 
-                    if (dValor == null)
+                    if (valor == null)
                     {
                         xml.Append(" xmlns:p3=\"http://www.w3.org/2001/XMLSchema-instance\" p3:nil=\"true\"/>");
                     }
                     else
                     {
                         xml.Append(">");
-                        xml.Append(dValor);
+                        xml.Append(valor);
                         agregarCierre = true;
                     }
                 }

@@ -6,11 +6,10 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
+using MELVATIA.Seguridad.ManejadorDependencias;
 
 namespace MELVATIA.Seguridad.Entidades
 {
-    using ManejadorDependencias = MELVATIA.Seguridad.ManejadorDependencias.ContenedorTipos;
-
     /// <summary>
     /// Clase que representa el concepto de entidad de negocio para la entidad de recurso.
     /// </summary>
@@ -25,7 +24,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// </summary>
         public MelvatiaRecurso()
         {
-            this.TipoRecurso = ManejadorDependencias.ObtenerInstancia<IValorCatalogo>();
+            this.TipoRecurso = ContenedorTipos.ObtenerInstancia<IValorCatalogo>();
         }
 
         #region Miembros de IRecurso
@@ -173,7 +172,7 @@ namespace MELVATIA.Seguridad.Entidades
                 }
                 else
                 {
-                    Sistema = ManejadorDependencias.ObtenerInstancia<ISistema>();
+                    Sistema = ContenedorTipos.ObtenerInstancia<ISistema>();
                     Sistema.NombreSistema = value;
                 }
             }
@@ -198,7 +197,7 @@ namespace MELVATIA.Seguridad.Entidades
                 }
                 else
                 {
-                    Sistema = ManejadorDependencias.ObtenerInstancia<ISistema>();
+                    Sistema = ContenedorTipos.ObtenerInstancia<ISistema>();
                     Sistema.CodigoSistema = value;
                 }
             }

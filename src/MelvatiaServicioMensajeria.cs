@@ -1,5 +1,6 @@
 using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
+using MELVATIA.Seguridad.ManejadorDependencias;
 using System.Runtime.Serialization;
 using System.ComponentModel.DataAnnotations;
 using System;
@@ -80,7 +81,7 @@ namespace MELVATIA.Seguridad.Entidades
                     Operador.NombreCatalogo = value;
                 else
                 {
-                    Operador = ManejadorDependencias.ContenedorTipos.ObtenerInstancia<IValorCatalogo>();
+                    Operador = ContenedorTipos.ObtenerInstancia<IValorCatalogo>();
                     Operador.NombreCatalogo = value;
                 }
             }

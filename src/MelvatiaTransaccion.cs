@@ -4,11 +4,10 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
+using MELVATIA.Seguridad.ManejadorDependencias;
 
 namespace MELVATIA.Seguridad.Entidades
 {
-    using ManejadorDependencias = MELVATIA.Seguridad.ManejadorDependencias.ContenedorTipos;
-
     /// <summary>
     /// Clase que representa el concepto de entidad de negocio para la entidad de Transacción.
     /// </summary>
@@ -20,8 +19,8 @@ namespace MELVATIA.Seguridad.Entidades
         /// </summary>
         public MelvatiaTransaccion()
         {
-            Recurso = ManejadorDependencias.ObtenerInstancia<IRecurso>();
-            Usuario = ManejadorDependencias.ObtenerInstancia<IUsuario>();
+            Recurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
+            Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
         }
 
         /// <summary>
@@ -141,7 +140,7 @@ namespace MELVATIA.Seguridad.Entidades
                 }
                 else
                 {
-                    Recurso = ManejadorDependencias.ObtenerInstancia<IRecurso>();
+                    Recurso = ContenedorTipos.ObtenerInstancia<IRecurso>();
                     Recurso.TituloRecurso = value;
                 }
             }
@@ -166,7 +165,7 @@ namespace MELVATIA.Seguridad.Entidades
                 }
                 else
                 {
-                    Usuario = ManejadorDependencias.ObtenerInstancia<IUsuario>();
+                    Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
                     Usuario.NombreCompletoUsuario = value;
                 }
             }
@@ -191,7 +190,7 @@ namespace MELVATIA.Seguridad.Entidades
                 }
                 else
                 {
-                    Usuario = ManejadorDependencias.ObtenerInstancia<IUsuario>();
+                    Usuario = ContenedorTipos.ObtenerInstancia<IUsuario>();
                     Usuario.IdentificacionUsuario = value;
                 }
             }

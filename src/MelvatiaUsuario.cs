@@ -34,8 +34,8 @@ namespace MELVATIA.Seguridad.Entidades
         /// <returns>Un valor booleano</returns>
         public override bool Equals(object obj)
         {
-            MelvatiaUsuario entidadGenerica = obj as MelvatiaUsuario;
-            return entidadGenerica != null && entidadGenerica.IdentificacionUsuario == IdentificacionUsuario;
+            MelvatiaUsuario usuario = obj as MelvatiaUsuario;
+            return usuario != null && usuario.IdentificacionUsuario == IdentificacionUsuario;
         }
 
         /// <summary>
