@@ -99,7 +99,7 @@ namespace MELVATIA.Seguridad.Entidades
                     resultadoCodigo = "Solo es posible eliminar los registros que estén vigentes actualmente y sean de tipo Catálogo.";
                     break;
                 case TiposMensaje.ERROR_TIPO_CATALOGO_ACTUALIZAR:
-                    resultadoCodigo += "Solo es posible actualizar los registros que estén vigentes actualmente y sean de tipo Parámetro General o Catálogo.";
+                    resultadoCodigo = "Solo es posible actualizar los registros que estén vigentes actualmente y sean de tipo Parámetro General o Catálogo.";
                     break;
                 case TiposMensaje.ERROR_DEPENDENCIA_COMP_SISTEMAS:
                     resultadoCodigo = "No se puede eliminar debido a la dependencia de otros componentes de este sistema.";
@@ -130,13 +130,13 @@ namespace MELVATIA.Seguridad.Entidades
                     resultadoCodigo = "Debe seleccionar un Registro para realizar la acción.";
                     break;
                 case TiposMensaje.ERROR_REGISTROS_ASOCIADOS_ENTIDAD:
-                    resultadoCodigo += "No se puede eliminar debido a la dependencia de otros registros asociados a esta Entidad";
+                    resultadoCodigo = "No se puede eliminar debido a la dependencia de otros registros asociados a esta Entidad";
                     break;
                 case TiposMensaje.ERROR_PARAMETROS_ASOCIADOS:
-                    resultadoCodigo += "No se puede eliminar debido a que existen grupos de autenticación asociados.";
+                    resultadoCodigo = "No se puede eliminar debido a que existen grupos de autenticación asociados.";
                     break;
                 case TiposMensaje.ERROR_GRUPOS_ASOCIADOS:
-                    resultadoCodigo += "No se puede eliminar debido a que existen usuarios asociados al grupo de autenticación.";
+                    resultadoCodigo = "No se puede eliminar debido a que existen usuarios asociados al grupo de autenticación.";
                     break;
                 case TiposMensaje.ERROR_ACTIVE_DIRECTORY:
                     resultadoCodigo = "Error en la autenticación. Comuníquese con el administrador del sistema.";
@@ -145,7 +145,7 @@ namespace MELVATIA.Seguridad.Entidades
                     resultadoCodigo = "Por motivos de seguridad, la contraseña no puede ser recuperada. Comuníquese con el administrador del sistema.";
                     break;
                 case TiposMensaje.ERROR_USUARIOS_ASOCIADOS:
-                    resultadoCodigo += "No se puede eliminar debido a que existen usuarios asociados al rol.";
+                    resultadoCodigo = "No se puede eliminar debido a que existen usuarios asociados al rol.";
                     break;
                 case TiposMensaje.ERROR_ROLES_ASOCIADOS:
                     resultadoCodigo = "No se puede eliminar debido a que existen roles asociados al perfil.";
@@ -243,11 +243,11 @@ namespace MELVATIA.Seguridad.Entidades
                     resultadoCodigo = "Su usuario de Active Directory se encuentra bloqueado. Comuníquese con el administrador del sistema.";
                     break;
                 case TiposMensaje.ERROR_Servicio_Asociado:
-                    resultadoCodigo += "No se puede eliminar debido a que existen sistemas asociados al servicio de mensajería.";
+                    resultadoCodigo = "No se puede eliminar debido a que existen sistemas asociados al servicio de mensajería.";
                     break;
                 case TiposMensaje.ERROR_Usuario_Invalido_Para_Sistemas:
                 case TiposMensaje.ERROR_ENVIOCORREO:
-                    resultadoCodigo += "El usuario se  agrego correctamente pero ha ocurrido un error al enviar el correo electrónico, intente más tarde, o comuníquese con el administrador del sistema";
+                    resultadoCodigo = "El usuario se  agrego correctamente pero ha ocurrido un error al enviar el correo electrónico, intente más tarde, o comuníquese con el administrador del sistema";
                     break;
                 case TiposMensaje.ERROR_NOMBRE_CATALOGO_EXISTE:
                     resultadoCodigo = "Ya existe un catálogo con el mismo nombre.";
@@ -262,7 +262,7 @@ namespace MELVATIA.Seguridad.Entidades
                     resultadoCodigo = "Los recursos del sistema destino ya tienen transacciones de bitácora y/o errores asociados. No se puede realizar el proceso de copia de recursos.";
                     break;
                 default:
-                    resultadoCodigo += "Ha ocurrido un error interno. Por favor intente más tarde o comuníquese con el administrador del sistema.";
+                    resultadoCodigo = "Ha ocurrido un error interno. Por favor intente más tarde o comuníquese con el administrador del sistema.";
                     break;
             }
             return resultadoCodigo;

@@ -1,6 +1,5 @@
 using System;
 
-using MELVATIA.Seguridad.Entidades.Interfaces;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
 
 namespace MELVATIA.Seguridad.Entidades.Interfaces

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MELVATIA.Seguridad.Entidades.Utilitarios;
-using MELVATIA.Seguridad.Entidades.Interfaces;
 
 namespace MELVATIA.Seguridad.Entidades.Interfaces
 {
