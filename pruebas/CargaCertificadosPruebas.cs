@@ -6,7 +6,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 9, encontrar el archivo más reciente del certificado de cada CA</para>
+    /// <para>Descripción: Encontrar el archivo más reciente del certificado de cada CA</para>
     /// </summary>
     public class CargaCertificadosPruebas : IDisposable
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 8, leer la configuración de seguridad de una aplicación</para>
+    /// <para>Descripción: Leer la configuración de seguridad de una aplicación</para>
     /// </summary>
     public class ConfiguracionSeguridadPruebas
     {

@@ -3,7 +3,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 1, construir una entidad con sus partes listas</para>
+    /// <para>Descripción: Construir una entidad con sus partes listas</para>
     /// </summary>
     public class ConstruccionEntidadesPruebas
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 3, enviar una entidad por el contrato del servicio</para>
+    /// <para>Descripción: Enviar una entidad por el contrato del servicio</para>
     /// </summary>
     public class ContratoServicioPruebas
     {

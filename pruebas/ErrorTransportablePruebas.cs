@@ -7,7 +7,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 7, convertir una excepción en un error transportable</para>
+    /// <para>Descripción: Convertir una excepción en un error transportable</para>
     /// </summary>
     public class ErrorTransportablePruebas
     {

@@ -3,7 +3,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 6, texto de un código de resultado</para>
+    /// <para>Descripción: Texto de un código de resultado</para>
     /// </summary>
     public class MensajeResultadoPruebas
     {

@@ -3,7 +3,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 5, convertir un nombre de ingreso en la identificación del usuario</para>
+    /// <para>Descripción: Convertir un nombre de ingreso en la identificación del usuario</para>
     /// </summary>
     public class NombreUsuarioPruebas
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 2, llevar un miembro de tipo interfaz como texto XML y recuperar la misma clase</para>
+    /// <para>Descripción: Llevar un miembro de tipo interfaz como texto XML y recuperar la misma clase</para>
     /// </summary>
     public class SerializacionXmlPruebas
     {

@@ -3,7 +3,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 4, escribir una entidad como traza XML</para>
+    /// <para>Descripción: Escribir una entidad como traza XML</para>
     /// </summary>
     public class TrazaXmlPruebas
     {

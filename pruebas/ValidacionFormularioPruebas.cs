@@ -6,7 +6,7 @@ using Xunit;
 namespace MELVATIA.Seguridad.Entidades.Pruebas
 {
     /// <summary>
-    /// <para>Descripción: Trabajo 10, validar la entidad de un formulario con sus reglas</para>
+    /// <para>Descripción: Validar la entidad de un formulario con sus reglas</para>
     /// </summary>
     public class ValidacionFormularioPruebas
     {
