@@ -29,6 +29,7 @@ namespace MELVATIA.Seguridad.Entidades.Pruebas
             var ex = Capturar(new InvalidOperationException("Falló la consulta"));
             ex.Data["Usuario"] = "aperez";
             ex.Data["Intento"] = 3;
+            ex.Data["Sistema"] = null;
 
             var error = new MelvatiaErrorEnvio(ex, TiposMensaje.ERROR_ACCESO_DATOS);
 
@@ -38,14 +39,16 @@ namespace MELVATIA.Seguridad.Entidades.Pruebas
             Assert.Equal(TiposMensaje.ERROR_ACCESO_DATOS, error.codigo);
             var datos = XElement.Parse(error.dataXml);
             Assert.Equal("melvatiaRoot", datos.Name.LocalName);
-            Assert.Equal(2, datos.Elements("Element").Count());
+            Assert.Equal(3, datos.Elements("Element").Count());
             Assert.Contains(datos.Elements("Element"), e => (string)e.Attribute("Key") == "Usuario" && (string)e.Attribute("Value") == "aperez");
             Assert.Contains(datos.Elements("Element"), e => (string)e.Attribute("Key") == "Intento" && (string)e.Attribute("Value") == "3");
+            Assert.Contains(datos.Elements("Element"), e => (string)e.Attribute("Key") == "Sistema" && e.Attribute("Value") == null);
         }
 
         [Theory]
         [InlineData("Usuario inexistente: 5030", TiposMensaje.ERROR_USUARIO_NO_EXISTE)]
         [InlineData("Usuario inexistente: sin número", TiposMensaje.ERROR_GENERICO_SQL)]
+        [InlineData("Usuario inexistente: 4242", TiposMensaje.ERROR_GENERICO_SQL)]
         [InlineData("Error sin código", TiposMensaje.ERROR_GENERICO_SQL)]
         public void ErrorGenericoSqlLeeElCodigoTrasLosDosPuntos(string mensaje, TiposMensaje esperado)
         {

@@ -92,6 +92,7 @@ namespace MELVATIA.Seguridad.Entidades.Pruebas
             Assert.Contains("<Codigo_Imagen>9</Codigo_Imagen>", imagen.Serializar());
             Assert.Contains("<Imagen>AQID</Imagen>", imagen.Serializar());
             Assert.Contains("<Imagen_Usuario>True</Imagen_Usuario>", imagen.ToString());
+            Assert.Contains("<NombreRol>Auditor &amp; &lt;Web&gt;</NombreRol>", imagen.Serializar(new MelvatiaRol { NombreRol = "Auditor & <Web>" }));
         }
     }
 }

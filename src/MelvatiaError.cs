@@ -177,7 +177,7 @@ namespace MELVATIA.Seguridad.Entidades
                     if (Enum.IsDefined(typeof(TiposMensaje), codigoPorDefecto))
                     {
                         int valor;
-                        if (int.TryParse(partesMensaje[1], out valor))
+                        if (int.TryParse(partesMensaje[1], out valor) && Enum.IsDefined(typeof(TiposMensaje), valor))
                         {
                             codigoPorDefecto = (TiposMensaje)valor;
                         }
@@ -200,7 +200,7 @@ namespace MELVATIA.Seguridad.Entidades
         {
             var xml = new XElement("melvatiaRoot");
 
-            foreach (var element in ex.Data.Cast<System.Collections.DictionaryEntry>().Select(de => new XElement("Element", new XAttribute("Key", de.Key), new XAttribute("Value", de.Value))))
+            foreach (var element in ex.Data.Cast<System.Collections.DictionaryEntry>().Select(de => new XElement("Element", new XAttribute("Key", de.Key), de.Value == null ? null : new XAttribute("Value", de.Value))))
             {
                 xml.Add(element);
             }

@@ -4,6 +4,7 @@ using System.Collections;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Security;
 using System.Text;
 
 namespace MELVATIA.Seguridad.Entidades
@@ -53,7 +54,8 @@ namespace MELVATIA.Seguridad.Entidades
                     }
 
                     xml.Append("<" + propiedad.Name + ">");
-                    xml.Append(propiedad.GetValue(this, null));
+                    var valor = propiedad.GetValue(this, null);
+                    xml.Append(valor is string texto ? SecurityElement.Escape(texto) : valor);
                     xml.Append("</" + propiedad.Name + ">");
                 }
                 catch
@@ -109,7 +111,7 @@ namespace MELVATIA.Seguridad.Entidades
                     else
                     {
                         xml.Append(">");
-                        xml.Append(valor);
+                        xml.Append(SecurityElement.Escape(valor.ToString()));
                         agregarCierre = true;
                     }
                 }

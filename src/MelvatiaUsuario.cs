@@ -154,7 +154,7 @@ namespace MELVATIA.Seguridad.Entidades
         /// Obtiene y establece el número de celular del usuario
         /// </summary>
         /// <value>TelefonoCelular</value>
-        [DataMember, Required(ErrorMessage = "El campo Móvil de Usuario es requerido"), DisplayName("Teléfono:")]
+        [DataMember, Required(ErrorMessage = "El campo Móvil de Usuario es requerido"), DisplayName("Móvil:")]
         public String TelefonoCelularUsuario { get; set; }
 
         /// <summary>
